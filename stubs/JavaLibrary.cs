@@ -35,6 +35,77 @@ namespace StandIn {
 			DefineEnum ("Hdr", true, "OFF", "ON");
 			DefineEnum ("SessionType", true, "PICTURE", "VIDEO");
 			DefineEnum ("WhiteBalance", true, "AUTO", "INCANDESCENT", "FLUORESCENT", "DAYLIGHT", "CLOUDY");
+
+			var size = Define (P + "Size", "java/lang/Object");
+			size.Methods ["<init>.(II)V"] = Setter ("width", "height");
+			size.Methods ["getWidth.()I"] = Getter ("width");
+			size.Methods ["getHeight.()I"] = Getter ("height");
+			size.Methods ["compareTo.(L" + P + "Size;)I"] = (self, a) => Area (self).CompareTo (Area ((IntPtr) a [0]));
+			size.Methods ["toString.()Ljava/lang/String;"] = (self, a) => Ref (Field (self, "width") + "x" + Field (self, "height"));
+			var ratio = Define (P + "AspectRatio", "java/lang/Object");
+			ratio.Methods ["<init>.(II)V"] = Setter ("x", "y");
+			ratio.Methods ["toString.()Ljava/lang/String;"] = (self, a) => Ref (Field (self, "x") + ":" + Field (self, "y"));
+			var extra = Define (P + "ExtraProperties", "java/lang/Object");
+			extra.Methods ["<init>.(FF)V"] = Setter ("horizontalViewingAngle", "verticalViewingAngle");
+			extra.Methods ["getHorizontalViewingAngle.()F"] = Getter ("horizontalViewingAngle");
+			extra.Methods ["getVerticalViewingAngle.()F"] = Getter ("verticalViewingAngle");
+
+			var options = Define (P + "CameraOptions", "java/lang/Object");
+			options.Methods ["<init>.(Ljava/lang/String;)V"] = (self, a) => Describe (Object (self), (string) Deref ((IntPtr) a [0]));
+			foreach (var (getter, control) in new [] { ("Facing", "Facing"), ("Flash", "Flash"), ("Hdr", "Hdr"), ("WhiteBalance", "WhiteBalance"), ("PictureAspectRatios", "AspectRatio"), ("PictureSizes", "Size") })
+				options.Methods [$"getSupported{getter}.()Ljava/util/Set;"] = Getter (P + control);
+			foreach (var flag in Flags)
+				options.Methods [$"is{flag}Supported.()Z"] = Getter (flag);
+			options.Methods ["getExposureCorrectionMinValue.()F"] = Getter ("exposureMin");
+			options.Methods ["getExposureCorrectionMaxValue.()F"] = Getter ("exposureMax");
+			options.Methods ["getSupportedControls.(Ljava/lang/Class;)Ljava/util/Collection;"] = (self, a) => Supported (self, (JavaClass) Deref ((IntPtr) a [0]));
+			options.Methods ["supports.(L" + P + "Control;)Z"] = (self, a) => ((HashSet<IntPtr>) Deref (Supported (self, ClassOf ((IntPtr) a [0])))).Contains ((IntPtr) a [0]);
+			options.Methods ["supports.(L" + P + "GestureAction;)Z"] = (self, a) => Deref ((IntPtr) Field ((IntPtr) a [0], "name")) switch {
+				"ZOOM" => Field (self, "Zoom"),
+				"EXPOSURE_CORRECTION" => Field (self, "ExposureCorrection"),
+				"FOCUS" or "FOCUS_WITH_MARKER" => Field (self, "AutoFocus"),
+				_ => true,
+			};
+		}
+
+		static readonly string[] Flags = { "AutoFocus", "ExposureCorrection", "VideoSnapshot", "Zoom" };
+
+		static long Area (IntPtr size) => (long) (int) Field (size, "width") * (int) Field (size, "height");
+
+		// The supported constants of a control class; a class the camera names no set for has all of its own.
+		static IntPtr Supported (IntPtr options, JavaClass control) => Object (options).Fields.TryGetValue (control.Name, out var set)
+			? (IntPtr) set : Ref (new HashSet<IntPtr> ((IntPtr[]) Deref ((IntPtr) CallStatic (control, $"values.()[L{control.Name};", new object[0]))));
+
+		/// <summary>
+		/// A stand-in camera from its description, e.g. "Facing=BACK,FRONT Flash=OFF,AUTO Size=1920x1080,1280x720
+		/// AspectRatio=16:9 Exposure=-2,2 Zoom": the supported constants of Facing, Flash, Hdr and WhiteBalance,
+		/// sizes and aspect ratios, the exposure correction range, and the features it supports (Flags).
+		/// </summary>
+		static object Describe (JavaObject options, string description)
+		{
+			foreach (var set in new [] { "Facing", "Flash", "Hdr", "WhiteBalance", "AspectRatio", "Size" })
+				options.Fields [P + set] = Ref (new HashSet<IntPtr> ());
+			foreach (var flag in Flags)
+				options.Fields [flag] = false;
+			options.Fields ["exposureMin"] = options.Fields ["exposureMax"] = 0f;
+			foreach (var entry in description.Split (' ', StringSplitOptions.RemoveEmptyEntries)) {
+				var key = entry.Split ('=') [0];
+				var values = entry.Substring (key.Length).TrimStart ('=').Split (',', StringSplitOptions.RemoveEmptyEntries);
+				if (Flags.Contains (key)) {
+					options.Fields [key] = true;
+				} else if (key == "Exposure") {
+					options.Fields ["exposureMin"] = float.Parse (values [0], CultureInfo.InvariantCulture);
+					options.Fields ["exposureMax"] = float.Parse (values [1], CultureInfo.InvariantCulture);
+				} else {
+					var set = (HashSet<IntPtr>) Deref ((IntPtr) options.Fields [P + key]);
+					foreach (var value in values) {
+						var xy = value.Split ('x', ':');
+						set.Add (key is "Size" or "AspectRatio" ? New (P + key, "(II)V", int.Parse (xy [0]), int.Parse (xy [1]))
+							: (IntPtr) CallStatic (FindClass (P + key), $"valueOf.(Ljava/lang/String;)L{P}{key};", new object[] { Ref (value) }));
+					}
+				}
+			}
+			return null;
 		}
 
 		static JavaBody Getter (string field) => (self, a) => Field (self, field);
