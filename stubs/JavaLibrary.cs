@@ -66,6 +66,16 @@ namespace StandIn {
 				"FOCUS" or "FOCUS_WITH_MARKER" => Field (self, "AutoFocus"),
 				_ => true,
 			};
+
+			// Abstract in Java: the camera calls an app's subclass; each callback does nothing by default.
+			var listener = Define (P + "CameraListener", "java/lang/Object");
+			foreach (var callback in new [] { "onCameraOpened.(L" + P + "CameraOptions;)V", "onCameraClosed.()V", "onCameraError.(L" + P + "CameraException;)V",
+					"onPictureTaken.([B)V", "onVideoTaken.(Ljava/io/File;)V", "onOrientationChanged.(I)V", "onFocusStart.(Landroid/graphics/PointF;)V",
+					"onFocusEnd.(ZLandroid/graphics/PointF;)V", "onZoomChanged.(F[F[Landroid/graphics/PointF;)V", "onExposureCorrectionChanged.(F[F[Landroid/graphics/PointF;)V" })
+				listener.Methods [callback] = (self, a) => null;
+			Define (P + "CameraException", "java/lang/Throwable");
+			Define (P + "OrientationHelper", "java/lang/Object");
+			Define (P + "OrientationHelper$Callback", null).Methods ["onDeviceOrientationChanged.(I)V"] = null;
 		}
 
 		static readonly string[] Flags = { "AutoFocus", "ExposureCorrection", "VideoSnapshot", "Zoom" };
