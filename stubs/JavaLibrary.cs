@@ -76,6 +76,20 @@ namespace StandIn {
 			Define (P + "CameraException", "java/lang/Throwable");
 			Define (P + "OrientationHelper", "java/lang/Object");
 			Define (P + "OrientationHelper$Callback", null).Methods ["onDeviceOrientationChanged.(I)V"] = null;
+
+			const string frameSignature = "([BJIL" + P + "Size;I)V";
+			var frame = Define (P + "Frame", "java/lang/Object");
+			frame.Methods ["<init>." + frameSignature] = Setter ("data", "time", "rotation", "size", "format");
+			frame.Methods ["getData.()[B"] = Getter ("data");
+			frame.Methods ["getTime.()J"] = Getter ("time");
+			frame.Methods ["getRotation.()I"] = Getter ("rotation");
+			frame.Methods ["getSize.()L" + P + "Size;"] = Getter ("size");
+			frame.Methods ["getFormat.()I"] = Getter ("format");
+			frame.Methods ["freeze.()L" + P + "Frame;"] = (self, a) => New (P + "Frame", frameSignature,
+					Ref (((byte[]) Deref ((IntPtr) Field (self, "data")))?.Clone ()), Field (self, "time"), Field (self, "rotation"), Field (self, "size"), Field (self, "format"));
+			frame.Methods ["release.()V"] = (self, a) => Object (self).Fields ["data"] = IntPtr.Zero;
+			Define (P + "FrameProcessor", null).Methods ["process.(L" + P + "Frame;)V"] = null;
+			Define (P + "SizeSelector", null).Methods ["select.(Ljava/util/List;)Ljava/util/List;"] = null;
 		}
 
 		static readonly string[] Flags = { "AutoFocus", "ExposureCorrection", "VideoSnapshot", "Zoom" };
