@@ -89,9 +89,7 @@ namespace StandIn {
 		internal static JavaClass Define (string name, string superName, params string[] interfaces)
 		{
 			var c = new JavaClass { Name = name, Super = superName == null ? null : FindClass (superName), Interfaces = interfaces.Select (FindClass).ToArray () };
-			classes [name] = c;
-			Ref (c);
-			return c;
+			return classes [name] = c;
 		}
 
 		internal static bool Declares (JavaClass c, string id) => c != null && (c.Methods.ContainsKey (id) || Declares (c.Super, id) || c.Interfaces.Any (i => Declares (i, id)));
